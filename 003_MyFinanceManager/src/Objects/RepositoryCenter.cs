@@ -1,0 +1,127 @@
+using System;
+
+namespace MyFinanceManager.Objects
+{
+    /// <summary>
+    /// Singleton that builds the earnings and expenses category trees from their files and sorts
+    /// every booking into them.
+    /// </summary>
+    public class RepositoryCenter
+    {
+        private CatItem cExpenses;
+        private CatItem cEarnings;
+
+        private static RepositoryCenter repositoy;
+
+        #region Catitems
+        internal CatItem ExpensesCategorized { get { return cExpenses; } }
+        internal CatItem EarningsCategorized { get { return cEarnings; } }
+        #endregion Catitems
+
+        internal System.Collections.Generic.List<PostingRecord> Expenses { get { return Database.Db.Expenses; } }
+
+        internal System.Collections.Generic.List<PostingRecord> Earnings { get { return Database.Db.Earnings; } }
+
+        internal System.Collections.Generic.List<TransferRecord> Transfers { get { return Database.Db.Transfers; } }
+
+        internal System.Collections.Generic.List<FuelRecord> Fuels { get { return Database.Db.Fuels; } }
+
+
+        public static RepositoryCenter Repositoy
+        {
+            get
+            {
+                // The first access loads both trees and sorts all records. If the constructor
+                // throws, the field stays null and the next access tries again.
+                if (repositoy == null) { repositoy = new RepositoryCenter(); }
+                return repositoy;
+            }
+        }
+
+        private RepositoryCenter()
+        {
+            // The trees must exist, including their "Unkategorisiert" node, before sorting,
+            // because sorting falls back to that node.
+            CreateExpenses();
+            CreateEarnings();
+            SortPostingRecords(Database.Db.Earnings, cEarnings);
+            SortPostingRecords(Database.Db.Expenses, cExpenses);
+        }
+        private static void SortPostingRecords(System.Collections.Generic.List<PostingRecord> list, CatItem cMain)
+        {
+            CatItem found;
+            foreach (var item in list)
+            {
+                found = null;
+                // Lookup order is subcategory, then category, then "Unkategorisiert". Find
+                // searches the whole tree and ignores case, so a name matches at any depth.
+                if (!String.IsNullOrEmpty(item.SubCategoryName))
+                {
+                    found = cMain.Find(item.SubCategoryName);
+                }
+                if (found == null)
+                {
+                    found = cMain.Find(item.CategoryName);
+                }
+                if (found == null)
+                {
+                    found = cMain.Find("Unkategorisiert");
+                }
+                // This is not null as long as the tree holds "Unkategorisiert", which
+                // CreateExpenses and CreateEarnings add.
+                found.Records.Add(item);
+            }
+        }
+
+        private void CreateExpenses()
+        {
+            CatItem caEx = CreateCatItem(Filenames.FilenameCategoryEx);
+            cExpenses = caEx;
+            // Added after loading, so it is the last top-level entry.
+            cExpenses.Add("Unkategorisiert");
+        }
+
+        private static CatItem CreateCatItem(string filename)
+        {
+            CatItem ca = new CatItem();
+
+
+            try
+            {
+                var catEx = Helper.Load(filename);
+
+                // Entry 0 lists the top-level categories, and entry i + 1 lists the children of
+                // top-level category i. Only two levels are built.
+                var caEx1 = Helper.GetSubCatInfos(0, catEx);
+                for (var i = 0; i < caEx1.Count; i++)
+                {
+                    var c = caEx1[i];
+                    var caEx2 = ca.Add(c.Name);
+
+                    foreach (var sub in Helper.GetSubCatInfos(i + 1, catEx))
+                    {
+                        caEx2.Add(sub.Name);
+                    }
+
+                }
+            }
+            catch
+            {
+                throw;
+            }
+
+            return ca;
+        }
+
+        private void CreateEarnings()
+        {
+            CatItem caIn = CreateCatItem(Filenames.FilenameCategoryIn);
+            cEarnings = caIn;
+            cEarnings.Add("Unkategorisiert");
+        }
+        internal void Save()
+        {
+            Database.Db.Save();
+        }
+    }
+}
