@@ -1,4 +1,3 @@
-using MyFinanceManager.Controls;
 using System.Windows.Forms;
 
 namespace MyFinanceManager

@@ -14,17 +14,19 @@ namespace MyFinanceManager.Tests
     /// </summary>
     static class DataFolder
     {
-        public static void Reset(string accounts = "", string categoriesEx = "")
+        public static void Reset(string accounts = "", string categoriesEx = "", string categoriesIn = "")
         {
             foreach (var name in new[] { "namesOfAccounts", "namesOfCategoriesEx", "namesOfCategoriesIn" })
             {
                 ((List<string>)StaticField(typeof(Database), name).GetValue(null)).Clear();
             }
             StaticField(typeof(Database), "lastMileometer").SetValue(null, string.Empty);
+            StaticField(typeof(Repository), "repositoryCenterEx").SetValue(null, null);
+            StaticField(typeof(Repository), "repositoryCenterIn").SetValue(null, null);
 
             File.WriteAllText(Filenames.FilenameAccounts, accounts);
             File.WriteAllText(Filenames.FilenameCategoryEx, categoriesEx);
-            File.WriteAllText(Filenames.FilenameCategoryIn, "");
+            File.WriteAllText(Filenames.FilenameCategoryIn, categoriesIn);
             File.WriteAllText(Filenames.FilenameLastMileometer, "");
             File.WriteAllText(Filenames.FilenameDatabase, "");
             Database.Init(Filenames.FilenameDatabase);
