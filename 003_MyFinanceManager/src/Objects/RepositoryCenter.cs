@@ -18,6 +18,8 @@ namespace MyFinanceManager.Objects
         internal CatItem EarningsCategorized { get { return cEarnings; } }
         #endregion Catitems
 
+        internal Database Database { get { return Database.Db; } }
+
         internal System.Collections.Generic.List<PostingRecord> Expenses { get { return Database.Db.Expenses; } }
 
         internal System.Collections.Generic.List<PostingRecord> Earnings { get { return Database.Db.Earnings; } }
