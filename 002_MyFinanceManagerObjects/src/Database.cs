@@ -241,8 +241,8 @@ namespace MyFinanceManager.Objects
         /// </summary>
         public static void Init(string filename)
         {
-            // Any failure, such as a missing or unreadable file or malformed XML, silently
-            // replaces the data with an empty database.
+            // A missing or empty file gives an empty database. An unreadable file or malformed
+            // XML throws and leaves the loaded data in place, so no Save can overwrite the file.
             try
             {
                 using (FileStream fs = File.Open(filename, FileMode.Open))
@@ -254,11 +254,11 @@ namespace MyFinanceManager.Objects
                         xmlSer = new XmlSerializer(typeof(Database));
                     }
 
-                    object openFile = xmlSer.Deserialize(fs);
+                    object openFile = fs.Length == 0 ? new Database() : xmlSer.Deserialize(fs);
                     db = (Database)openFile;
                 }
             }
-            catch
+            catch (FileNotFoundException)
             {
                 db = new Database();
             }
@@ -277,13 +277,13 @@ namespace MyFinanceManager.Objects
                         xmlSer = new XmlSerializer(typeof(Database));
                     }
 
-                    object openFile = xmlSer.Deserialize(fs);
+                    object openFile = fs.Length == 0 ? new Database() : xmlSer.Deserialize(fs);
                     tmpDb = (Database)openFile;
                 }
             }
-            catch
+            catch (FileNotFoundException)
             {
-                // Errors here give an empty database, as in Init.
+                // As in Init, only a missing or empty file gives an empty database.
                 tmpDb = new Database();
             }
 

@@ -182,8 +182,8 @@ namespace MyFinanceManager.Objects {
 		}
 
 		/// <summary>
-		/// Replaces the singleton from the given file. Any read or parse failure yields an empty
-		/// database instead of an exception.
+		/// Replaces the singleton from the given file. A missing or empty file yields an empty
+		/// database; a read or parse failure throws and keeps the loaded data.
 		/// </summary>
 		public static void Init(string filename) {
 			try {
@@ -191,18 +191,18 @@ namespace MyFinanceManager.Objects {
 					if (xmlSer == null) {
 						xmlSer = new XmlSerializer(typeof(Database));
 					}
-					object obj = xmlSer.Deserialize(stream);
+					object obj = stream.Length == 0 ? new Database() : xmlSer.Deserialize(stream);
 					Database.db = (Database)obj;
 				}
 			}
-			catch {
+			catch (FileNotFoundException) {
 				Database.db = new Database();
 			}
 		}
 
 		/// <summary>
-		/// Same as Init but uses the default database path. A missing or corrupt file silently
-		/// gives an empty database, and a later Save would overwrite the file.
+		/// Same as Init but uses the default database path. A missing or empty file gives an empty
+		/// database; a corrupt or locked one throws, so no later Save overwrites it.
 		/// </summary>
 		static Database Load() {
 			Database db = null;
@@ -212,11 +212,11 @@ namespace MyFinanceManager.Objects {
 					if (xmlSer == null) {
 						xmlSer = new XmlSerializer(typeof(Database));
 					}
-					object obj = xmlSer.Deserialize(stream);
+					object obj = stream.Length == 0 ? new Database() : xmlSer.Deserialize(stream);
 					db = (Database)obj;
 				}
 			}
-			catch {
+			catch (FileNotFoundException) {
 				db = new Database();
 			}
 			return db;

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -49,6 +50,18 @@ namespace MyFinanceManager.PC.Tests
             Assert.Equal(new[] { "Gehalt", "Sonstiges", "Unkategorisiert" }, earnings.Select(item => item.Name));
             Assert.Equal(new double[] { 40 }, Amounts(earnings[1][0]));
             Assert.Equal(1040, earnings.SaldoKumuliert);
+        }
+
+        [Fact]
+        public void ABrokenDatabaseStopsTheStartAndIsNotOverwritten()
+        {
+            File.WriteAllText(Filenames.FilenameDatabase, "<Database><Expenses>");
+            typeof(Database).GetField("db", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(RepositoryCenter).GetField("repositoy", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+
+            Assert.Throws<InvalidOperationException>(() => RepositoryCenter.Repositoy);
+            Assert.Equal("<Database><Expenses>", File.ReadAllText(Filenames.FilenameDatabase));
+            Database.Init("missing.xml");
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using MyFinanceManager.Objects;
 using Xunit;
 
@@ -61,16 +62,28 @@ namespace MyFinanceManager.Tests
         }
 
         [Fact]
-        public void InitOnABrokenFileGivesAnEmptyDatabase()
+        public void ABrokenFileThrowsAndIsNeitherReadAsEmptyNorOverwritten()
         {
             DataFolder.Reset();
             Database.Db.Expenses.Add(new PostingRecord { Amount = 1 });
             var file = Path.GetTempFileName();
             File.WriteAllText(file, "<Database><Expenses>");
 
-            Database.Init(file);
+            Assert.Throws<InvalidOperationException>(() => Database.Init(file));
+            Assert.Single(Database.Db.Expenses);
 
-            Assert.Empty(Database.Db.Expenses);
+            File.WriteAllText(Filenames.FilenameDatabase, "<Database><Expenses>");
+            typeof(Database).GetField("db", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Assert.Throws<InvalidOperationException>(() => Database.Db);
+            Assert.Equal("<Database><Expenses>", File.ReadAllText(Filenames.FilenameDatabase));
+        }
+
+        [Fact]
+        public void APrintedRecordNamesItsAccount()
+        {
+            var record = new PostingRecord { Account = new Account { Name = "Girokonto" }, AccountName = "alt" };
+
+            Assert.Contains("Account: Girokonto" + Environment.NewLine, record.ToString());
         }
     }
 }
