@@ -47,8 +47,9 @@ namespace MyFinanceManager.PC.Converter
     }
 
     private void ValidateButtonStart() {
-      // Output paths are not part of this check.
-      btStart.Enabled = !string.IsNullOrEmpty(tbFileName.Text) && File.Exists(tbFileName.Text) && (cbStarMoney.Checked || cbMeinGeld.Checked);
+      // Each checked format also needs its output path, which a cancelled save dialog leaves empty.
+      btStart.Enabled = !string.IsNullOrEmpty(tbFileName.Text) && File.Exists(tbFileName.Text) && (cbStarMoney.Checked || cbMeinGeld.Checked)
+        && !(cbStarMoney.Checked && string.IsNullOrEmpty(tbStarmoney.Text)) && !(cbMeinGeld.Checked && string.IsNullOrEmpty(tbMeinGeld.Text));
     }
 
     private void btStart_Click(object sender, EventArgs e) {
@@ -73,8 +74,9 @@ namespace MyFinanceManager.PC.Converter
 
       // Runs after the exports; each receipt opens modally, one after another.
       foreach (var item in Database.Db.Fuels) {
-        var viewer = new TankquittungViewer(item);
-        viewer.ShowDialog();
+        using (var viewer = new TankquittungViewer(item)) {
+          viewer.ShowDialog();
+        }
       }
     }
 

@@ -94,11 +94,33 @@ namespace MyFinanceManager.PC.Tests
 
                 var dialogs = Dialogs.CloseWhile(() => Dialogs.Field<CheckBox>(window, "cbMeinGeld").Checked = true);
                 Assert.Single(dialogs);
+                Assert.False(start.Enabled);
+                Dialogs.Field<TextBox>(window, "tbMeinGeld").Text = "export.qif";
                 Assert.True(start.Enabled);
 
                 fileName.Text = fileName.Text + ".fehlt";
                 Assert.False(start.Enabled);
             }
+        }
+
+        [Fact]
+        public void StartOnABrokenDatabaseFailsWithoutExporting()
+        {
+            var broken = Path.GetTempFileName();
+            File.WriteAllText(broken, "<Database><Expenses>");
+            var target = Path.GetTempFileName();
+
+            using (var window = new MainWindow())
+            {
+                window.Show();
+                Dialogs.Field<TextBox>(window, "tbFileName").Text = broken;
+                Dialogs.CloseWhile(() => Dialogs.Field<CheckBox>(window, "cbStarMoney").Checked = true);
+                Dialogs.Field<TextBox>(window, "tbStarmoney").Text = target;
+
+                Assert.Throws<InvalidOperationException>(() => Dialogs.Field<Button>(window, "btStart").PerformClick());
+                Assert.DoesNotContain("Konvertierung abgeschlossen", Dialogs.Field<RichTextBox>(window, "richTextBox1").Text);
+            }
+            Assert.Equal("", File.ReadAllText(target));
         }
 
         [Fact]
