@@ -49,9 +49,9 @@ namespace MyFinanceManager
 
         private void btAusgegeben_Click(object sender, EventArgs e)
         {
-            NewExpence NE = new NewExpence();
-            // ShowDialog blocks until the expense dialog closes.
-            NE.ShowDialog();
+            // ShowDialog blocks until the expense dialog closes; using disposes it afterwards.
+            using (NewExpence NE = new NewExpence())
+                NE.ShowDialog();
         }
     }
 }

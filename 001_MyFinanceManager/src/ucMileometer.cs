@@ -43,29 +43,30 @@ namespace MyFinanceManager
             this.InitializeComponent();
             if (Database.LastMileometer.Length > 5)
             {
-                // Characters of the stored reading map left to right onto the spinners from the
-                // top down. int.Parse throws FormatException on a non-digit character.
-                this.upAndDowner0.Value = int.Parse(Database.LastMileometer[0].ToString());
+                // The stored reading is right-aligned: its last character goes to the units
+                // spinner at the bottom, so a shorter reading leaves the upper spinners at 0.
+                // int.Parse throws FormatException on a non-digit character.
+                this.upAndDowner0.Value = int.Parse(Database.LastMileometer[Database.LastMileometer.Length - 6].ToString());
             }
             if (Database.LastMileometer.Length > 4)
             {
-                this.upAndDowner1.Value = int.Parse(Database.LastMileometer[1].ToString());
+                this.upAndDowner1.Value = int.Parse(Database.LastMileometer[Database.LastMileometer.Length - 5].ToString());
             }
             if (Database.LastMileometer.Length > 3)
             {
-                this.upAndDowner2.Value = int.Parse(Database.LastMileometer[2].ToString());
+                this.upAndDowner2.Value = int.Parse(Database.LastMileometer[Database.LastMileometer.Length - 4].ToString());
             }
             if (Database.LastMileometer.Length > 2)
             {
-                this.upAndDowner3.Value = int.Parse(Database.LastMileometer[3].ToString());
+                this.upAndDowner3.Value = int.Parse(Database.LastMileometer[Database.LastMileometer.Length - 3].ToString());
             }
             if (Database.LastMileometer.Length > 1)
             {
-                this.upAndDowner4.Value = int.Parse(Database.LastMileometer[4].ToString());
+                this.upAndDowner4.Value = int.Parse(Database.LastMileometer[Database.LastMileometer.Length - 2].ToString());
             }
             if (Database.LastMileometer.Length > 0)
             {
-                this.upAndDowner5.Value = int.Parse(Database.LastMileometer[5].ToString());
+                this.upAndDowner5.Value = int.Parse(Database.LastMileometer[Database.LastMileometer.Length - 1].ToString());
             }
             // Handlers are attached only after the stored digits are loaded, so that loading does
             // not fire a value event.

@@ -28,7 +28,7 @@ namespace MyFinanceManager.Objects
             sb.Append("Account: ");
             // A null Account falls back to AccountName, so records that carry only the name still
             // print an account line.
-            if(Account!=null) {sb.AppendLine(Account.ToString());} 
+            if(Account!=null) {sb.AppendLine(Account.Name);} 
             else {sb.AppendLine( AccountName ); }
 
             // The Description line is left out entirely when the text is null or empty.

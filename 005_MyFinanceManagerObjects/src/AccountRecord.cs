@@ -31,7 +31,7 @@ namespace MyFinanceManager.Objects {
             // Prefers the Account object and falls back to AccountName. Without the null check a
             // record holding only the name would throw.
             if (this.Account != null) {
-                sb.AppendLine(this.Account.ToString());
+                sb.AppendLine(this.Account.Name);
             }
             else {
                 sb.AppendLine(this.AccountName);
