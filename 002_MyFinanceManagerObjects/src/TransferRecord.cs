@@ -23,9 +23,7 @@ namespace MyFinanceManager.Objects
         {
             var sb = new StringBuilder(base.ToString());
             sb.Append("Account to: ");
-            // Without an override of Account.ToString this prints the type name, not the account's
-            // name.
-            if (AccountTo != null) { sb.AppendLine(AccountTo.ToString()); }
+            if (AccountTo != null) { sb.AppendLine(AccountTo.Name); }
             else { sb.AppendLine(AccountToName); }
             return sb.ToString();
         }

@@ -27,7 +27,7 @@ namespace MyFinanceManager.Objects {
             sb.Append("Account to: ");
             // When AccountTo is null, the stored name is printed instead.
             if (this.AccountTo != null) {
-                sb.AppendLine(this.AccountTo.ToString());
+                sb.AppendLine(this.AccountTo.Name);
             }
             else {
                 sb.AppendLine(this.AccountToName);
