@@ -32,7 +32,7 @@ namespace MyFinanceManager.Tests
             Database.Init(Filenames.FilenameDatabase);
         }
 
-        static FieldInfo StaticField(System.Type type, string name)
+        internal static FieldInfo StaticField(System.Type type, string name)
         {
             return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
         }

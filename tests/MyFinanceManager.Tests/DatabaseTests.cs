@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using MyFinanceManager.Objects;
 using Xunit;
 
@@ -73,7 +72,7 @@ namespace MyFinanceManager.Tests
             Assert.Single(Database.Db.Expenses);
 
             File.WriteAllText(Filenames.FilenameDatabase, "<Database><Expenses>");
-            typeof(Database).GetField("db", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            DataFolder.StaticField(typeof(Database), "db").SetValue(null, null);
             Assert.Throws<InvalidOperationException>(() => Database.Db);
             Assert.Equal("<Database><Expenses>", File.ReadAllText(Filenames.FilenameDatabase));
         }
