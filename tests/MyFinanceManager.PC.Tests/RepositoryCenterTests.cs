@@ -33,10 +33,10 @@ namespace MyFinanceManager.PC.Tests
             Database.Db.Expenses.Add(Posting(100, "Urlaub", null));
             Database.Db.Earnings.Add(Posting(40, "Sonstiges", "Flohmarkt"));
             Database.Db.Earnings.Add(Posting(1000, "Gehalt", null));
-            typeof(RepositoryCenter).GetField("repositoy", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(RepositoryCenter).GetField("repository", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
-            var expenses = RepositoryCenter.Repositoy.ExpensesCategorized;
-            var earnings = RepositoryCenter.Repositoy.EarningsCategorized;
+            var expenses = RepositoryCenter.Repository.ExpensesCategorized;
+            var earnings = RepositoryCenter.Repository.EarningsCategorized;
 
             Assert.Equal(new[] { "Auto", "Haushalt", "Unkategorisiert" }, expenses.Select(item => item.Name));
             Assert.Equal(new[] { "Tanken", "Werkstatt" }, expenses[0].Select(item => item.Name));
@@ -57,9 +57,9 @@ namespace MyFinanceManager.PC.Tests
         {
             File.WriteAllText(Filenames.FilenameDatabase, "<Database><Expenses>");
             typeof(Database).GetField("db", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(RepositoryCenter).GetField("repositoy", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(RepositoryCenter).GetField("repository", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
-            Assert.Throws<InvalidOperationException>(() => RepositoryCenter.Repositoy);
+            Assert.Throws<InvalidOperationException>(() => RepositoryCenter.Repository);
             Assert.Equal("<Database><Expenses>", File.ReadAllText(Filenames.FilenameDatabase));
             Database.Init("missing.xml");
         }

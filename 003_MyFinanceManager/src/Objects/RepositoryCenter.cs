@@ -11,7 +11,7 @@ namespace MyFinanceManager.Objects
         private CatItem cExpenses;
         private CatItem cEarnings;
 
-        private static RepositoryCenter repositoy;
+        private static RepositoryCenter repository;
 
         #region Catitems
         internal CatItem ExpensesCategorized { get { return cExpenses; } }
@@ -29,14 +29,14 @@ namespace MyFinanceManager.Objects
         internal System.Collections.Generic.List<FuelRecord> Fuels { get { return Database.Db.Fuels; } }
 
 
-        public static RepositoryCenter Repositoy
+        public static RepositoryCenter Repository
         {
             get
             {
                 // The first access loads both trees and sorts all records. If the constructor
                 // throws, the field stays null and the next access tries again.
-                if (repositoy == null) { repositoy = new RepositoryCenter(); }
-                return repositoy;
+                if (repository == null) { repository = new RepositoryCenter(); }
+                return repository;
             }
         }
 

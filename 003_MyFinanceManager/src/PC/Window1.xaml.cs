@@ -20,7 +20,7 @@ namespace MyFinanceManager.PC
             // Damit die Kommastelle zwischen Euro und Cent auch mit deutsch angezeigt wird
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             this.InitializeComponent();
-            this.DataContext = RepositoryCenter.Repositoy.Database;
+            this.DataContext = RepositoryCenter.Repository.Database;
         }
 
         private void Earnings_SelectionChanged(object sender, SelectionChangedEventArgs e)

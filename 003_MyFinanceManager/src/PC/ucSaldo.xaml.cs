@@ -20,17 +20,17 @@ namespace MyFinanceManager.PC
             // Clearing first keeps repeated calls from adding the nodes twice.
             tvEarnings.Items.Clear();
             tvExpenses.Items.Clear();            
-            if (RepositoryCenter.Repositoy.EarningsCategorized!=null)
+            if (RepositoryCenter.Repository.EarningsCategorized!=null)
             {
-                AddNodes(RepositoryCenter.Repositoy.EarningsCategorized, tvEarnings.Items, 1);  
-                tbEarnings.Content = RepositoryCenter.Repositoy.EarningsCategorized.SaldoKumuliert.ToString("C");
+                AddNodes(RepositoryCenter.Repository.EarningsCategorized, tvEarnings.Items, 1);  
+                tbEarnings.Content = RepositoryCenter.Repository.EarningsCategorized.SaldoKumuliert.ToString("C");
             }
-            if (RepositoryCenter.Repositoy.ExpensesCategorized!=null)
+            if (RepositoryCenter.Repository.ExpensesCategorized!=null)
             {
                 // A factor of -1 flips the sign for display, so an expense total of -250 shows as
                 // 250,00 €.
-                AddNodes(RepositoryCenter.Repositoy.ExpensesCategorized, tvExpenses.Items, -1);
-                tbExpenses.Content = (RepositoryCenter.Repositoy.ExpensesCategorized.SaldoKumuliert*-1).ToString("C");
+                AddNodes(RepositoryCenter.Repository.ExpensesCategorized, tvExpenses.Items, -1);
+                tbExpenses.Content = (RepositoryCenter.Repository.ExpensesCategorized.SaldoKumuliert*-1).ToString("C");
             }
         }
 

@@ -78,12 +78,12 @@ namespace MyFinanceManager.PC
 
         private void PreparePieChartEar()
         {
-            PreparePieChart(Objects.RepositoryCenter.Repositoy.EarningsCategorized, pieRowsEar, pieLegendEar, color.green);
+            PreparePieChart(Objects.RepositoryCenter.Repository.EarningsCategorized, pieRowsEar, pieLegendEar, color.green);
         }
 
         private void PreparePieChartExp()
         {
-            PreparePieChart(Objects.RepositoryCenter.Repositoy.ExpensesCategorized, pieRowsExp, pieLegendExp, color.red);
+            PreparePieChart(Objects.RepositoryCenter.Repository.ExpensesCategorized, pieRowsExp, pieLegendExp, color.red);
         }
 
         /// <summary>

@@ -23,22 +23,22 @@ namespace MyFinanceManager.PC
             tvEarnings.Items.Clear();
             tvExpenses.Items.Clear();
 
-            if (Objects.RepositoryCenter.Repositoy.EarningsCategorized != null)
+            if (Objects.RepositoryCenter.Repository.EarningsCategorized != null)
             {
-                AddNodes(Objects.RepositoryCenter.Repositoy.EarningsCategorized, tvEarnings.Items, 1);
-                tbEarnings.Content = Objects.RepositoryCenter.Repositoy.EarningsCategorized.SaldoKumuliert.ToString("C");
+                AddNodes(Objects.RepositoryCenter.Repository.EarningsCategorized, tvEarnings.Items, 1);
+                tbEarnings.Content = Objects.RepositoryCenter.Repository.EarningsCategorized.SaldoKumuliert.ToString("C");
             }
 
-            if (Objects.RepositoryCenter.Repositoy.ExpensesCategorized != null)
+            if (Objects.RepositoryCenter.Repository.ExpensesCategorized != null)
             {
                 // Expense totals are shown with their sign flipped, so -50 is displayed as 50.
-                AddNodes(Objects.RepositoryCenter.Repositoy.ExpensesCategorized, tvExpenses.Items, -1);
-                tbExpenses.Content = (Objects.RepositoryCenter.Repositoy.ExpensesCategorized.SaldoKumuliert * -1).ToString("C");
+                AddNodes(Objects.RepositoryCenter.Repository.ExpensesCategorized, tvExpenses.Items, -1);
+                tbExpenses.Content = (Objects.RepositoryCenter.Repository.ExpensesCategorized.SaldoKumuliert * -1).ToString("C");
             }
 
             // The balance uses the unflipped sums. For example, earnings 1000 and expenses 400
             // give 600.
-            tbSaldo.Content = (Objects.RepositoryCenter.Repositoy.EarningsCategorized.SaldoKumuliert - Objects.RepositoryCenter.Repositoy.ExpensesCategorized.SaldoKumuliert).ToString("C");
+            tbSaldo.Content = (Objects.RepositoryCenter.Repository.EarningsCategorized.SaldoKumuliert - Objects.RepositoryCenter.Repository.ExpensesCategorized.SaldoKumuliert).ToString("C");
         }
 
         /// <summary>
