@@ -14,12 +14,12 @@ namespace MyFinanceManager.Objects
         {
             get
             {
-                double dummy = 0;
+                double saldo = 0;
                 foreach (var item in Records)
                 {
-                    dummy = dummy + item.Amount;
+                    saldo = saldo + item.Amount;
                 }
-                return dummy;
+                return saldo;
             }
         }
 
@@ -31,16 +31,16 @@ namespace MyFinanceManager.Objects
         {
             get
             {
-                double dummy = 0;
+                double saldo = 0;
                 if (HasChildren)
                 {
                     foreach (var item in this)
                     {
-                        dummy += item.SaldoKumuliert;
+                        saldo += item.SaldoKumuliert;
                     }
                 }
-                dummy += Saldo;
-                return dummy;
+                saldo += Saldo;
+                return saldo;
             }
         }
 
@@ -67,8 +67,7 @@ namespace MyFinanceManager.Objects
 
         internal CatItem Find(string name)
         {
-            var ca = Find(name, this);
-            return ca;
+            return Find(name, this);
         }
 
         /// <summary>
@@ -76,10 +75,10 @@ namespace MyFinanceManager.Objects
         /// compared. The first match wins, case-insensitive, so a descendant with the same name
         /// wins over the item.
         /// </summary>
-        private static CatItem Find(string name, CatItem dictionary)
+        private static CatItem Find(string name, CatItem parent)
         {
             CatItem found = null;
-            foreach (var item in dictionary)
+            foreach (var item in parent)
             {
                 if (item.HasChildren)
                 {

@@ -77,8 +77,7 @@ namespace MyFinanceManager.Objects
 
         private void CreateExpenses()
         {
-            CatItem caEx = CreateCatItem(Filenames.FilenameCategoryEx);
-            cExpenses = caEx;
+            cExpenses = CreateCatItem(Filenames.FilenameCategoryEx);
             // Added after loading, so it is the last top-level entry.
             cExpenses.Add("Unkategorisiert");
         }
@@ -86,30 +85,19 @@ namespace MyFinanceManager.Objects
         private static CatItem CreateCatItem(string filename)
         {
             CatItem ca = new CatItem();
+            var catInfos = Helper.Load(filename);
 
-
-            try
+            // Entry 0 lists the top-level categories, and entry i + 1 lists the children of
+            // top-level category i. Only two levels are built.
+            var topCategories = Helper.GetSubCatInfos(0, catInfos);
+            for (var i = 0; i < topCategories.Count; i++)
             {
-                var catEx = Helper.Load(filename);
+                var category = ca.Add(topCategories[i].Name);
 
-                // Entry 0 lists the top-level categories, and entry i + 1 lists the children of
-                // top-level category i. Only two levels are built.
-                var caEx1 = Helper.GetSubCatInfos(0, catEx);
-                for (var i = 0; i < caEx1.Count; i++)
+                foreach (var sub in Helper.GetSubCatInfos(i + 1, catInfos))
                 {
-                    var c = caEx1[i];
-                    var caEx2 = ca.Add(c.Name);
-
-                    foreach (var sub in Helper.GetSubCatInfos(i + 1, catEx))
-                    {
-                        caEx2.Add(sub.Name);
-                    }
-
+                    category.Add(sub.Name);
                 }
-            }
-            catch
-            {
-                throw;
             }
 
             return ca;
@@ -117,8 +105,7 @@ namespace MyFinanceManager.Objects
 
         private void CreateEarnings()
         {
-            CatItem caIn = CreateCatItem(Filenames.FilenameCategoryIn);
-            cEarnings = caIn;
+            cEarnings = CreateCatItem(Filenames.FilenameCategoryIn);
             cEarnings.Add("Unkategorisiert");
         }
         internal void Save()
