@@ -32,9 +32,9 @@ namespace MyFinanceManager
                 num += this.upAndDowner5.Value;
                 num += this.upAndDowner4.Value * 10;
                 num += this.upAndDowner3.Value * 100;
-                num += this.upAndDowner2.Value * 0x3e8;
-                num += this.upAndDowner1.Value * 0x2710;
-                return (num + (this.upAndDowner0.Value * 0x186a0));
+                num += this.upAndDowner2.Value * 1000;
+                num += this.upAndDowner1.Value * 10000;
+                return (num + (this.upAndDowner0.Value * 100000));
             }
         }
 
