@@ -4,7 +4,7 @@ using MyFinanceManager.Objects;
 namespace MyFinanceManager
 {
     /// <summary>
-    /// マスターデータを保持する
+    /// Hält die Stammdaten: die Einträge einer Kategoriedatei
     /// </summary>
     public class Repository
     {
@@ -45,8 +45,7 @@ namespace MyFinanceManager
         /// catId.
         /// </summary>
         public bool HasSubCat(int catId) {
-            int cntSubCat = Helper.GetCountFromCategory(catId, catInfos);
-            return (cntSubCat > 0 ? true : false);
+            return Helper.GetCountFromCategory(catId, catInfos) > 0;
         }
     }
 }
