@@ -254,8 +254,7 @@ namespace MyFinanceManager.Objects
                         xmlSer = new XmlSerializer(typeof(Database));
                     }
 
-                    object openFile = fs.Length == 0 ? new Database() : xmlSer.Deserialize(fs);
-                    db = (Database)openFile;
+                    db = fs.Length == 0 ? new Database() : (Database)xmlSer.Deserialize(fs);
                 }
             }
             catch (FileNotFoundException)
@@ -277,8 +276,7 @@ namespace MyFinanceManager.Objects
                         xmlSer = new XmlSerializer(typeof(Database));
                     }
 
-                    object openFile = fs.Length == 0 ? new Database() : xmlSer.Deserialize(fs);
-                    tmpDb = (Database)openFile;
+                    tmpDb = fs.Length == 0 ? new Database() : (Database)xmlSer.Deserialize(fs);
                 }
             }
             catch (FileNotFoundException)
@@ -338,11 +336,11 @@ namespace MyFinanceManager.Objects
                     if (this.Fuels.Count > 0)
                     {
                         //Max gibt den maximalen Wert der Selektion wieder
-                        int tmp = this.Fuels.Select(
-                            cInfo => cInfo.Mileage).Max();
+                        int maxMileage = this.Fuels.Select(
+                            fuel => fuel.Mileage).Max();
                         // 500 werden noch drauf addiert für den nächsten Tankvorgang
-                        tmp += 500;
-                        sw.WriteLine(string.Format("{0:000000}",tmp));
+                        maxMileage += 500;
+                        sw.WriteLine(string.Format("{0:000000}",maxMileage));
                     }
                 }
                 finally

@@ -191,8 +191,7 @@ namespace MyFinanceManager.Objects {
 					if (xmlSer == null) {
 						xmlSer = new XmlSerializer(typeof(Database));
 					}
-					object obj = stream.Length == 0 ? new Database() : xmlSer.Deserialize(stream);
-					Database.db = (Database)obj;
+					Database.db = stream.Length == 0 ? new Database() : (Database)xmlSer.Deserialize(stream);
 				}
 			}
 			catch (FileNotFoundException) {
@@ -205,21 +204,20 @@ namespace MyFinanceManager.Objects {
 		/// database; a corrupt or locked one throws, so no later Save overwrites it.
 		/// </summary>
 		static Database Load() {
-			Database db = null;
+			Database loaded = null;
 			try {
 				string filename = Filenames.FilenameDatabase;
 				using (FileStream stream = File.Open(filename, FileMode.Open)) {
 					if (xmlSer == null) {
 						xmlSer = new XmlSerializer(typeof(Database));
 					}
-					object obj = stream.Length == 0 ? new Database() : xmlSer.Deserialize(stream);
-					db = (Database)obj;
+					loaded = stream.Length == 0 ? new Database() : (Database)xmlSer.Deserialize(stream);
 				}
 			}
 			catch (FileNotFoundException) {
-				db = new Database();
+				loaded = new Database();
 			}
-			return db;
+			return loaded;
 		}
 
 
@@ -249,8 +247,8 @@ namespace MyFinanceManager.Objects {
 			using (StreamWriter writer = File.CreateText(Filenames.FilenameLastMileometer)) {
 				int maxMil;
 				if (this.Fuels.Count > 0) {
-					maxMil = (from cInfo in this.Fuels
-							  select cInfo.Mileage).Max();
+					maxMil = (from fuel in this.Fuels
+							  select fuel.Mileage).Max();
 					// Stores the highest reading plus 500 as the next suggested value, e.g. 41200
 					// gives "041700".
 					maxMil += 500;

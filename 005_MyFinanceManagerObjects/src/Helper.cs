@@ -67,7 +67,7 @@ namespace MyFinanceManager.Objects {
                                 cInfo = new CatInfo() {
                                     CatValue = Int32.Parse(split[0]),
                                     Text = split[1]
-                                }; ;
+                                };
                             }
 
                             list.Add(cInfo);
@@ -82,24 +82,21 @@ namespace MyFinanceManager.Objects {
         }
 
         public static List<CatInfo> GetSubCatInfos(int catId, IEnumerable<CatInfo> list) {
-            List<CatInfo> catInfos = (from cInfo in list
-                                      where cInfo.CatValue == catId
-                                      select cInfo).ToList();
-            return catInfos;
+            return (from cInfo in list
+                    where cInfo.CatValue == catId
+                    select cInfo).ToList();
         }
 
         public static int GetCountFromCategory(int catId, IEnumerable<CatInfo> list) {
-            int count = (from cInfo in list
-                         where cInfo.CatValue == catId
-                         select cInfo).Count();
-            return count;
+            return (from cInfo in list
+                    where cInfo.CatValue == catId
+                    select cInfo).Count();
         }
 
         public static List<PostingRecord> GetRecordsFromAccount(string accountName, IEnumerable<PostingRecord> list) {
-            List<PostingRecord> records = (from item in list
-                                           where item.AccountName == accountName
-                                           select item).ToList();
-            return records;
+            return (from item in list
+                    where item.AccountName == accountName
+                    select item).ToList();
         }
         /// <summary>
         /// Names of entries whose CatValue equals catId. Id 0 is used for the top-level categories.
