@@ -109,15 +109,15 @@ namespace MyFinanceManager.PC.Converter
     private List<string> ExportExpensesAndEarningsStarmoney() {
       // Running balance from zero, over all expenses first and then all earnings, so it follows
       // that order, not dates. Expenses 10 and 5, then earning 20, give -10, -15, 5.
-      var myFinance = 0.0;
+      var saldo = 0.0;
       var allData = new List<string>();
       allData.Add(StarMoneyHeader);
       foreach (var item in Database.Db.Expenses) {
         int factor = -1;
         if (item.Time.Date >= dtpFrom.Value.Date && item.AccountName == "Geldbeutel") {
-          myFinance -= item.Amount;
+          saldo -= item.Amount;
           // Amount and time use the current culture's formatting; time includes the time of day.
-          var str = string.Format(StarMoneyFormat, myFinance, item.Amount * factor, item.Time, item.Description, "", "", item.CategoryName, item.SubCategoryName, Environment.NewLine);
+          var str = string.Format(StarMoneyFormat, saldo, item.Amount * factor, item.Time, item.Description, "", "", item.CategoryName, item.SubCategoryName, Environment.NewLine);
           allData.Add(str);
           AppendToTextbox(item);
         }
@@ -125,8 +125,8 @@ namespace MyFinanceManager.PC.Converter
 
       foreach (var item in Database.Db.Earnings) {
         if (item.Time.Date >= dtpFrom.Value.Date && item.AccountName == "Geldbeutel") {
-          myFinance += item.Amount;
-          var str = string.Format(StarMoneyFormat, myFinance, item.Amount, item.Time, item.Description, "", "", item.CategoryName, item.SubCategoryName, Environment.NewLine);
+          saldo += item.Amount;
+          var str = string.Format(StarMoneyFormat, saldo, item.Amount, item.Time, item.Description, "", "", item.CategoryName, item.SubCategoryName, Environment.NewLine);
           allData.Add(str);
           AppendToTextbox(item);
         }
@@ -153,13 +153,13 @@ namespace MyFinanceManager.PC.Converter
       AppendToTextbox(string.Format("      Eintrag im Wert von '{0}€' aus Kategorie '{1}' konvertiert.", item.Amount, item.CategoryName));
     }
 
-    private void AppendToTextbox(string p) {
+    private void AppendToTextbox(string text) {
       // The first entry gets no leading line break.
       if (string.IsNullOrEmpty(richTextBox1.Text)) {
-        richTextBox1.Text = DateTime.Now.ToLongTimeString() + " " + p;
+        richTextBox1.Text = DateTime.Now.ToLongTimeString() + " " + text;
       }
       else {
-        richTextBox1.Text = richTextBox1.Text + Environment.NewLine + DateTime.Now.ToLongTimeString() + " " + p;
+        richTextBox1.Text = richTextBox1.Text + Environment.NewLine + DateTime.Now.ToLongTimeString() + " " + text;
       }
 
     }
