@@ -28,8 +28,7 @@ namespace MyFinanceManager.PC
             get
             {
                 ObjectDataProvider odp = this.FindResource("FuelRecordDS") as ObjectDataProvider;
-                Objects.FuelRecord value = odp.Data as Objects.FuelRecord;
-                return value;
+                return odp.Data as Objects.FuelRecord;
             }
         }
 
@@ -46,16 +45,14 @@ namespace MyFinanceManager.PC
 
             ObjectDataProvider odp = this.FindResource("FuelRecordDS") as ObjectDataProvider;
             Objects.FuelRecord value = odp.Data as Objects.FuelRecord;
+            // A price of 0 or less skips the division and leaves the litres unchanged. For
+            // example, 60.00 / 1.500 = 40.00 litres.
+            if (value.Gasprice > 0)
             {
-                // A price of 0 or less skips the division and leaves the litres unchanged. For
-                // example, 60.00 / 1.500 = 40.00 litres.
-                if (value.Gasprice > 0)
-                {
-                    value.AmountOfGas = value.Amount / value.Gasprice;
-                    // The box shows the litres rounded to two decimals.
-                    tbAmountOfGas.Text = value.AmountOfGas.ToString("N2");
-                    Console.WriteLine(string.Format("LostFocus: {1:N2}/{2:N3}={0:N2}", value.AmountOfGas, value.Amount, value.Gasprice));
-                }
+                value.AmountOfGas = value.Amount / value.Gasprice;
+                // The box shows the litres rounded to two decimals.
+                tbAmountOfGas.Text = value.AmountOfGas.ToString("N2");
+                Console.WriteLine(string.Format("LostFocus: {1:N2}/{2:N3}={0:N2}", value.AmountOfGas, value.Amount, value.Gasprice));
             }
         }
 

@@ -6,8 +6,7 @@ namespace MyFinanceManager.PC {
     /// </summary>
     public partial class ucStartpage : UserControl {
         public ucStartpage() {
-            // Builds the element tree declared in oldstyle/ucStartpage.xaml; it holds one empty
-            // grid.
+            // Builds the element tree declared in ucStartpage.xaml; it holds one empty grid.
             InitializeComponent();
         }
     }

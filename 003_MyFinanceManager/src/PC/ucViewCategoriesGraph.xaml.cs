@@ -91,9 +91,9 @@ namespace MyFinanceManager.PC
         /// into its cumulative total. Clearing first makes a recolour replace the entries rather
         /// than append them.
         /// </summary>
-        private void PreparePieChart(Objects.CatItem items, ObservableCollection<ChartRow> row, ObservableCollection<ChartLegendItem> legend, color colorKind)
+        private void PreparePieChart(Objects.CatItem items, ObservableCollection<ChartRow> rows, ObservableCollection<ChartLegendItem> legend, color colorKind)
         {
-            row.Clear();
+            rows.Clear();
             legend.Clear();
             foreach (var item in items)
             {
@@ -101,7 +101,7 @@ namespace MyFinanceManager.PC
                 var colorRow = GetColor(colorKind);
                 // 0.001 is added to every value, so a category totalling 0 is passed as 0.001. The
                 // label still shows the exact total.
-                row.Add(new ChartRow(item.NameAndSaldoKum, item.SaldoKumuliert + 0.001, colorRow));
+                rows.Add(new ChartRow(item.NameAndSaldoKum, item.SaldoKumuliert + 0.001, colorRow));
                 legend.Add(new ChartLegendItem(item.NameAndSaldoKum, colorRow));
             }
         }
